@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Securfid_WEB.MvcApplication" Language="C#" %>
