@@ -43,12 +43,11 @@ namespace Securfid_WEB.Tests
             Send("/Account/LogOn", "UserName=admin&Password=admin&RememberMe=false");
         }
 
-        // creates a configuration and returns its id, the count of rows before it
+        // creates a configuration and returns its id, read from the list
         int Create(string email_de)
         {
-            int id = Regex.Matches(Send("/"), "/Config/Edit/").Count;
-            Send("/Config/Create", "temps_lectures=5&temps_alarme=30&email_de=" + email_de + "&email_a=garde@cegep.ca&stop_alarme=true&stop_alarme=false");
-            return id;
+            string list = Send("/Config/Create", "temps_lectures=5&temps_alarme=30&email_de=" + email_de + "&email_a=garde@cegep.ca&stop_alarme=true&stop_alarme=false");
+            return int.Parse(Regex.Match(list, "<td>(\\d+)</td>\\s*<td>5</td>\\s*<td>30</td>\\s*<td>" + email_de + "</td>").Groups[1].Value);
         }
 
         [Test]
@@ -82,7 +81,7 @@ namespace Securfid_WEB.Tests
         }
 
         [Test]
-        public void CreateStoresTheRowWithTheCountAsIdAndReturnsToTheList()
+        public void CreateStoresTheRowAndReturnsToTheList()
         {
             LogOn();
             int id = Create("create@cegep.ca");
@@ -116,10 +115,12 @@ namespace Securfid_WEB.Tests
         {
             LogOn();
             int id = Create("delete@cegep.ca");
+            Create("after@cegep.ca");
             StringAssert.Contains("delete@cegep.ca", Send("/Config/Delete/" + id));
             string list = Send("/Config/Delete/" + id, "");
             Assert.AreEqual("/", at.AbsolutePath);
             StringAssert.DoesNotContain("delete@cegep.ca", list);
+            Assert.AreEqual(id, Create("again@cegep.ca"), "the freed id is taken again, no id of a remaining row");
         }
     }
 }

@@ -12,6 +12,7 @@ namespace Securfid_WEB.Controllers
         // GET: /Config/
 
         ConfigClassesDataContext _db = new ConfigClassesDataContext();
+        static readonly object verrou = new object(); // une création à la fois : deux créations ne prennent pas le même id
 
         [Authorize]
         public ActionResult Index()
@@ -41,11 +42,15 @@ namespace Securfid_WEB.Controllers
             {
                 try
                 {
-                    var existe = _db.configs.ToList();
-                    collection.id_config = Convert.ToByte(_db.configs.Count());
-                    ConfigClassesDataContext db = new ConfigClassesDataContext();
-                    db.configs.InsertOnSubmit(collection);
-                    db.SubmitChanges();
+                    lock (verrou)
+                    {
+                        var existe = _db.configs.ToList();
+                        // le plus petit id libre, même après une suppression (TINYINT : 0 à 255)
+                        collection.id_config = Convert.ToByte(Enumerable.Range(0, 256).First(i => !existe.Any(x => x.id_config == i)));
+                        ConfigClassesDataContext db = new ConfigClassesDataContext();
+                        db.configs.InsertOnSubmit(collection);
+                        db.SubmitChanges();
+                    }
                     return RedirectToAction("Index");
                 }
                 catch
