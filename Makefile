@@ -1,7 +1,7 @@
-# Builds the site 002_web/src/web (with the models of 001_Models) into one assembly, tests it and runs it
-WEB = 002_web/src/web
+# Builds the site Securfid_WEB into one assembly, tests it and runs it
+WEB = Securfid_WEB
 BIN = $(WEB)/bin
-SOURCES = $(shell find $(WEB) -name '*.cs') 001_Models/src/Models/DataClasses2.designer.cs
+SOURCES = $(shell find $(WEB) -name '*.cs')
 TEST = build/test
 
 all: $(BIN)/Securfid_WEB.dll $(BIN)/System.Data.SqlServerCe.dll $(WEB)/App_Data/SECURFID.sdf $(WEB)/App_Data/TGE.sdf
